@@ -51,7 +51,7 @@ namespace XamlFontApp
         {
             if (this.FamilyTypefacesListView.SelectedItem is ListViewItem item && item.Tag is FamilyTypeface typeface)
             {
-                this.SelectedFamilyTypefacesLabel.Content = item.Content;
+                this.SelectedFamilyTypefaceLabel.Content = item.Content;
                 this.TextSimulation.FontStyle = typeface.Style;
                 this.TextSimulation.FontWeight = typeface.Weight;
                 this.TextSimulation.FontStretch = typeface.Stretch;
